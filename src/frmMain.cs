@@ -26,6 +26,7 @@ namespace Comtest_RS232
     private ComboBox cbComports;
     private Button btnConnect;
     private Button btnDisconnect;
+    private Button btnQuit;
     private GroupBox grpBaudrate;
     private TableLayoutPanel tbpBaudrate;
     private RadioButton rbBaud110;
@@ -93,6 +94,13 @@ namespace Comtest_RS232
       // SelectedIndex being 0, 1 or 2.
       this.cbEndOfLineReceive.SelectedIndex = 0;
       this.cbEndOfLineTransmit.SelectedIndex = 0;
+      if (Type.GetType("Mono.Runtime") != null)
+      {
+        // Mono never raises DataReceived, so a timer hands on what has arrived.
+        Timer receiveTimer = new Timer(this.components);
+        receiveTimer.Tick += (sender, e) => { if (this.serialPortDrv.IsOpen && this.serialPortDrv.BytesToRead > 0) this.serialPortDrv_DataReceived(this.serialPortDrv, null); };
+        receiveTimer.Start();
+      }
     }
 
     #endregion Public Constructors
@@ -303,6 +311,7 @@ namespace Comtest_RS232
       this.btnReceiveClear.Enabled = !val;
       this.btnTransmitClear.Enabled = !val;
       this.tbReceive.Enabled = !val;
+      this.tbDateTimeReceived.Enabled = !val;
       this.tbTransmit.Enabled = !val;
       this.btnSetDtr.Enabled = !val;
       this.btnSetRts.Enabled = !val;
@@ -345,6 +354,7 @@ namespace Comtest_RS232
       this.cbComports = new System.Windows.Forms.ComboBox();
       this.btnConnect = new System.Windows.Forms.Button();
       this.btnDisconnect = new System.Windows.Forms.Button();
+      this.btnQuit = new System.Windows.Forms.Button();
       this.grpBaudrate = new System.Windows.Forms.GroupBox();
       this.tbpBaudrate = new System.Windows.Forms.TableLayoutPanel();
       this.rbBaud110 = new System.Windows.Forms.RadioButton();
@@ -453,6 +463,16 @@ namespace Comtest_RS232
       this.btnDisconnect.Text = "Disconnect";
       this.btnDisconnect.UseVisualStyleBackColor = true;
       this.btnDisconnect.Click += new System.EventHandler(this.btnDisconnect_Click);
+      //
+      // btnQuit
+      //
+      this.btnQuit.Location = new System.Drawing.Point(12, 95);
+      this.btnQuit.Name = "btnQuit";
+      this.btnQuit.Size = new System.Drawing.Size(86, 23);
+      this.btnQuit.TabIndex = 3;
+      this.btnQuit.Text = "Quit";
+      this.btnQuit.UseVisualStyleBackColor = true;
+      this.btnQuit.Click += new System.EventHandler(this.btnQuit_Click);
       //
       // grpBaudrate
       //
@@ -1113,6 +1133,7 @@ namespace Comtest_RS232
       this.Controls.Add(this.grpParity);
       this.Controls.Add(this.grpBaudrate);
       this.Controls.Add(this.btnDisconnect);
+      this.Controls.Add(this.btnQuit);
       this.Controls.Add(this.btnConnect);
       this.Controls.Add(this.grpComport);
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -1191,8 +1212,8 @@ namespace Comtest_RS232
           string test = (string)item["Caption"];
           // Takes the text inside the last pair of brackets, assuming the caption ends with ")".
           // Example: "USB Serial Port (COM3)" gives port "COM3" and name "USB Serial Port ".
-          string port = test.Substring(test.IndexOf('(') + 1, test.Length - test.IndexOf('(') - 2);
-          string name = test.Substring(0, test.IndexOf('('));
+          string port = test.Substring(test.LastIndexOf('(') + 1, test.Length - test.LastIndexOf('(') - 2);
+          string name = test.Substring(0, test.LastIndexOf('('));
           string temp = string.Format("{0} | {1}", port, name);
           this.cbComports.Items.Add(temp);
         }
@@ -1369,7 +1390,7 @@ namespace Comtest_RS232
         {
           // Only the line holding the caret is sent, not the whole box. The key press is not
           // suppressed, so the text box still inserts its own line break.
-          transmitData = this.tbTransmit.Lines[this.tbTransmit.GetLineFromCharIndex(this.tbTransmit.SelectionStart)];
+          transmitData = this.tbTransmit.Lines[this.tbTransmit.Text.Substring(0, this.tbTransmit.SelectionStart).Count(c => c == '\n')];
         }
 
         if (cbShowValuesInHex.Checked)
@@ -1489,7 +1510,7 @@ namespace Comtest_RS232
         bool done = false;
         // Restarts from the top when the remaining text is shorter than the search term, so F3
         // wraps around instead of running off the end.
-        if ((this.m_findCnt + this.m_find.Count()) >= this.tbReceive.Text.Count())
+        if ((this.m_findCnt + this.m_find.Count()) > this.tbReceive.Text.Count())
         {
           this.m_findCnt = 0;
         }
