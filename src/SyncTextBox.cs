@@ -27,7 +27,7 @@ namespace Comtest_RS232
     protected override void WndProc(ref Message m)
     {
       base.WndProc(ref m);
-      if ((m.Msg == WM_VSCROLL || m.Msg == WM_MOUSEWHEEL) && this.Buddy != null && this.IsHandleCreated)
+      if ((m.Msg == WM_VSCROLL || m.Msg == WM_MOUSEWHEEL) && this.Buddy != null)
       {
         // Mono hands WM_VSCROLL on before its scroll bar has moved the text, so the top line is
         // read once the message has been dealt with.

@@ -8,16 +8,11 @@ namespace Comtest_RS232.Tests
   using System.Windows.Forms;
 
   /// <summary>
-  /// Drives frmMain as a user would: reads its controls, raises their events and lets the
-  /// message loop run.
+  /// Drives frmMain's controls as a user would: raises their events and lets the message loop
+  /// run.
   /// </summary>
   internal static class FormDriver
   {
-    public static T Get<T>(object form, string field)
-    {
-      return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-    }
-
     // Raises a control's event through its protected On... method, as the control itself does.
     public static void Raise(Control control, string onEvent, EventArgs e)
     {
@@ -39,13 +34,6 @@ namespace Comtest_RS232.Tests
         Thread.Sleep(10);
       }
       while (!done() && DateTime.Now < end);
-    }
-
-    public static string TempFolder()
-    {
-      string folder = Path.Combine(Path.GetTempPath(), "comtest-" + Guid.NewGuid().ToString("N"));
-      Directory.CreateDirectory(folder);
-      return folder;
     }
 
     // The serial device stand-in of stubs/serial-device.sh: COMn and COMn.peer in the working folder.

@@ -14,38 +14,29 @@ namespace Comtest_RS232.Tests
   /// COM5.peer. Runs with stubs/modemlines.so preloaded (stubs/serial-device.sh).
   /// </summary>
   [TestFixture]
-  [RequiresSTA]
-  public class SerialTests
+  public class SerialTests : FormFixture
   {
     private const int TIOCMGET = 0x5415;
     private const int TIOCM_DTR = 0x002;
     private const int TIOCM_RTS = 0x004;
 
-    private string oldFolder;
     private Process socat;
     private SerialPort device;
-    private frmMain form;
 
     [SetUp]
-    public void SetUp()
+    public void StartDevice()
     {
-      this.oldFolder = Environment.CurrentDirectory;
-      Environment.CurrentDirectory = FormDriver.TempFolder();
       this.socat = FormDriver.StartPtyPair("COM5");
       this.device = new SerialPort("COM5.peer");
       this.device.Open();
-      this.form = new frmMain();
-      this.form.Show();
       this.Control<ComboBox>("cbComports").Text = "COM5";
     }
 
     [TearDown]
-    public void TearDown()
+    public void StopDevice()
     {
-      this.form.Dispose();
       this.device.Close();
       this.socat.Kill();
-      Environment.CurrentDirectory = this.oldFolder;
     }
 
     [Test]
@@ -170,11 +161,6 @@ namespace Comtest_RS232.Tests
 
     [DllImport("libc")]
     private static extern int close(int fd);
-
-    private T Control<T>(string field)
-    {
-      return FormDriver.Get<T>(this.form, field);
-    }
 
     private void Click(string button)
     {

@@ -10,29 +10,8 @@ namespace Comtest_RS232.Tests
   using NUnit.Framework;
 
   [TestFixture]
-  [RequiresSTA]
-  public class frmMainTests
+  public class frmMainTests : FormFixture
   {
-    private frmMain form;
-    private string oldFolder;
-
-    [SetUp]
-    public void SetUp()
-    {
-      this.oldFolder = Environment.CurrentDirectory;
-      Environment.CurrentDirectory = FormDriver.TempFolder();
-      this.form = new frmMain();
-      this.form.Show();
-      FormDriver.PumpUntil(() => true);
-    }
-
-    [TearDown]
-    public void TearDown()
-    {
-      this.form.Dispose();
-      Environment.CurrentDirectory = this.oldFolder;
-    }
-
     [Test]
     public void OpensDisconnectedWithItsIcon()
     {
@@ -44,7 +23,7 @@ namespace Comtest_RS232.Tests
     [Test]
     public void CtrlFSelectsTheFirstMatchAndF3TheNextWrappingAround()
     {
-      TextBox receive = FormDriver.Get<TextBox>(this.form, "tbReceive");
+      TextBox receive = this.Control<TextBox>("tbReceive");
       receive.Text = "abb";
       receive.Select(1, 1);
       // The dialog starts with the selected text; OK takes it.
@@ -75,9 +54,9 @@ namespace Comtest_RS232.Tests
     [Test]
     public void ScrollingOneReceiveBoxScrollsTheOther()
     {
-      TextBox receive = FormDriver.Get<TextBox>(this.form, "tbReceive");
-      TextBox dates = FormDriver.Get<TextBox>(this.form, "tbDateTimeReceived");
-      FormDriver.Get<CheckBox>(this.form, "cbAddDateTimeReceived").Checked = true;
+      TextBox receive = this.Control<TextBox>("tbReceive");
+      TextBox dates = this.Control<TextBox>("tbDateTimeReceived");
+      this.Control<CheckBox>("cbAddDateTimeReceived").Checked = true;
       // Both boxes are enabled once connected, and only then scroll.
       receive.Enabled = dates.Enabled = true;
       receive.Text = string.Join("\n", Enumerable.Range(0, 60).Select(i => "line" + i));
@@ -98,7 +77,7 @@ namespace Comtest_RS232.Tests
     [Test]
     public void ComportListShowsEachComLinkByTheTextInItsLastBrackets()
     {
-      ComboBox comports = FormDriver.Get<ComboBox>(this.form, "cbComports");
+      ComboBox comports = this.Control<ComboBox>("cbComports");
       new UnixSymbolicLinkInfo("COM12").CreateSymbolicLinkTo("/tmp/dev (usb)/ttyUSB0");
       new UnixSymbolicLinkInfo("COM3").CreateSymbolicLinkTo("/dev/pts/9");
 
@@ -113,7 +92,7 @@ namespace Comtest_RS232.Tests
     [Test]
     public void QuitClosesTheWindow()
     {
-      FormDriver.Get<Button>(this.form, "btnQuit").PerformClick();
+      this.Control<Button>("btnQuit").PerformClick();
       Assert.IsTrue(this.form.IsDisposed);
     }
   }
