@@ -112,11 +112,11 @@ namespace Comtest_RS232
       if (this.InvokeRequired)
       {
         // DataReceived is raised on a worker thread; controls may only be touched on the UI
-        // thread, so the call is marshalled there. Invoke blocks the reader until the text has
-        // been appended.
+        // thread, so the call is marshalled there. BeginInvoke does not wait for the UI thread,
+        // which may itself be waiting in Close for this reader to end.
         StringDelegate delegater = (data) => AddReceivedData(data);
 
-        this.Invoke(delegater, receivedData);
+        this.BeginInvoke(delegater, receivedData);
       }
       else
       {
@@ -1202,12 +1202,13 @@ namespace Comtest_RS232
     {
       this.cbComports.Items.Clear();
 
-      ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\CIMV2", "SELECT * FROM Win32_PnPEntity");
-      foreach (ManagementObject item in searcher.Get())
+      using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\CIMV2", "SELECT * FROM Win32_PnPEntity"))
+      using (ManagementObjectCollection items = searcher.Get())
+      foreach (ManagementObject item in items)
       {
         // Only Plug and Play devices whose caption contains "(COM" are listed; the list is rebuilt
         // on every drop-down so newly attached ports appear.
-        if (item["Caption"].ToString().Contains("(COM"))
+        if (Convert.ToString(item["Caption"]).Contains("(COM"))
         {
           string test = (string)item["Caption"];
           // Takes the text inside the last pair of brackets, assuming the caption ends with ")".
@@ -1240,13 +1241,13 @@ namespace Comtest_RS232
       // trimmed text is used.
       string temp = separator > 0 ? cbComports.Text.Substring(0, separator).Trim() : cbComports.Text.Trim();
 
-      this.serialPortDrv.PortName = temp;
-      this.serialPortDrv.BaudRate = this.GetBaudRate();
-      this.serialPortDrv.Parity = this.GetParity();
-      this.serialPortDrv.Handshake = this.GetHandshaking();
-      this.serialPortDrv.DataBits = this.GetDatabits();
       try
       {
+        this.serialPortDrv.PortName = temp;
+        this.serialPortDrv.BaudRate = this.GetBaudRate();
+        this.serialPortDrv.Parity = this.GetParity();
+        this.serialPortDrv.Handshake = this.GetHandshaking();
+        this.serialPortDrv.DataBits = this.GetDatabits();
         this.serialPortDrv.Open();
         // The UI switches to connected mode only after Open succeeds; on failure the settings stay
         // editable.
@@ -1472,6 +1473,7 @@ namespace Comtest_RS232
         // A new search term always starts from the beginning of the received text.
         this.m_findCnt = 0;
         this.m_find = search.Find;
+        search.Dispose();
         this.SearchReceive();
       }
       else if (e.KeyData == Keys.F3)

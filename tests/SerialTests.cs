@@ -4,8 +4,10 @@ namespace Comtest_RS232.Tests
   using System.Diagnostics;
   using System.IO.Ports;
   using System.Linq;
+  using System.Reflection;
   using System.Runtime.InteropServices;
   using System.Text;
+  using System.Threading;
   using System.Windows.Forms;
   using NUnit.Framework;
 
@@ -86,6 +88,19 @@ namespace Comtest_RS232.Tests
         Assert.AreEqual(c[2], receive.Text, "mode " + c[0]);
         Assert.AreEqual(c[3], dates.Text.Count(ch => ch == '\n'), "timestamps in mode " + c[0]);
       }
+
+      // Where DataReceived is raised, it runs on a worker thread, and Close on the UI thread waits
+      // for that thread: the handler must hand the text on without waiting for the UI thread.
+      this.Click("btnReceiveClear");
+      SerialPort port = this.Control<SerialPort>("serialPortDrv");
+      this.device.Write("c\r");
+      SpinWait.SpinUntil(() => port.BytesToRead == 2, 5000);
+      Thread reader = new Thread(() => typeof(frmMain).GetMethod("serialPortDrv_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.form, new object[] { port, null }));
+      reader.IsBackground = true;
+      reader.Start();
+      Assert.IsTrue(reader.Join(2000), "the reader waits for the UI thread");
+      FormDriver.PumpUntil(() => receive.Text == "c<CR>\n");
+      Assert.AreEqual("c<CR>\n", receive.Text);
 
       this.Click("btnReceiveClear");
       this.Control<CheckBox>("cbShowValuesInHex").Checked = true;

@@ -5,13 +5,14 @@
 // with Caption "<the path the link points to> (COMn)".
 namespace System.Management
 {
+  using System.Collections;
   using System.Collections.Generic;
   using System.IO;
   using System.Linq;
   using System.Text.RegularExpressions;
   using Mono.Unix;
 
-  public class ManagementObjectSearcher
+  public class ManagementObjectSearcher : IDisposable
   {
     private readonly string query;
 
@@ -20,17 +21,42 @@ namespace System.Management
       this.query = query;
     }
 
-    public IEnumerable<ManagementObject> Get()
+    public ManagementObjectCollection Get()
     {
       if (!this.query.Contains("Win32_PnPEntity"))
       {
         throw new NotSupportedException("The WMI stand-in answers only Win32_PnPEntity: " + this.query);
       }
 
-      return new UnixDirectoryInfo(Directory.GetCurrentDirectory()).GetFileSystemEntries()
+      return new ManagementObjectCollection(new UnixDirectoryInfo(Directory.GetCurrentDirectory()).GetFileSystemEntries()
         .OfType<UnixSymbolicLinkInfo>()
         .Where(link => Regex.IsMatch(link.Name, @"^COM[0-9]+$"))
-        .Select(link => new ManagementObject(link.ContentsPath + " (" + link.Name + ")"));
+        .Select(link => new ManagementObject(link.ContentsPath + " (" + link.Name + ")")));
+    }
+
+    // The stand-in holds no WMI connection, so there is nothing to release.
+    public void Dispose()
+    {
+    }
+  }
+
+  public class ManagementObjectCollection : IEnumerable, IDisposable
+  {
+    private readonly IEnumerable<ManagementObject> objects;
+
+    internal ManagementObjectCollection(IEnumerable<ManagementObject> objects)
+    {
+      this.objects = objects;
+    }
+
+    public IEnumerator GetEnumerator()
+    {
+      return this.objects.GetEnumerator();
+    }
+
+    // The stand-in's objects hold no WMI resources, so there is nothing to release.
+    public void Dispose()
+    {
     }
   }
 
