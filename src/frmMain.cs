@@ -79,7 +79,7 @@ namespace Comtest_RS232
     private CheckBox cbAddDateTimeReceived;
     private ComboBox cbEndOfLineTransmit;
     private Label lblEndLineTransmitText;
-    private Label label1;
+    private Label lblEndLineReceiveText;
     private ComboBox cbEndOfLineReceive;
     private SyncTextBox tbDateTimeReceived;
     private CheckBox cbShowValuesInHex;
@@ -406,7 +406,7 @@ namespace Comtest_RS232
       this.cbAddDateTimeReceived = new System.Windows.Forms.CheckBox();
       this.cbEndOfLineTransmit = new System.Windows.Forms.ComboBox();
       this.lblEndLineTransmitText = new System.Windows.Forms.Label();
-      this.label1 = new System.Windows.Forms.Label();
+      this.lblEndLineReceiveText = new System.Windows.Forms.Label();
       this.cbEndOfLineReceive = new System.Windows.Forms.ComboBox();
       this.cbShowValuesInHex = new System.Windows.Forms.CheckBox();
       this.tbDateTimeReceived = new SyncTextBox();
@@ -1043,14 +1043,14 @@ namespace Comtest_RS232
       this.lblEndLineTransmitText.TabIndex = 22;
       this.lblEndLineTransmitText.Text = "Transmit end of line:";
       //
-      // label1
+      // lblEndLineReceiveText
       //
-      this.label1.AutoSize = true;
-      this.label1.Location = new System.Drawing.Point(543, 156);
-      this.label1.Name = "label1";
-      this.label1.Size = new System.Drawing.Size(102, 13);
-      this.label1.TabIndex = 24;
-      this.label1.Text = "Receive end of line:";
+      this.lblEndLineReceiveText.AutoSize = true;
+      this.lblEndLineReceiveText.Location = new System.Drawing.Point(543, 156);
+      this.lblEndLineReceiveText.Name = "lblEndLineReceiveText";
+      this.lblEndLineReceiveText.Size = new System.Drawing.Size(102, 13);
+      this.lblEndLineReceiveText.TabIndex = 24;
+      this.lblEndLineReceiveText.Text = "Receive end of line:";
       //
       // cbEndOfLineReceive
       //
@@ -1112,7 +1112,7 @@ namespace Comtest_RS232
       this.ClientSize = new System.Drawing.Size(784, 562);
       this.Controls.Add(this.cbShowValuesInHex);
       this.Controls.Add(this.tbDateTimeReceived);
-      this.Controls.Add(this.label1);
+      this.Controls.Add(this.lblEndLineReceiveText);
       this.Controls.Add(this.cbEndOfLineReceive);
       this.Controls.Add(this.lblEndLineTransmitText);
       this.Controls.Add(this.cbEndOfLineTransmit);
