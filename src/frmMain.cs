@@ -144,12 +144,12 @@ namespace Comtest_RS232
             // parts, giving two timestamps.
             string validLines = receivedData.Replace(Convert.ToChar(0x0D).ToString(), "<CR>");
 
-            bool cnt = true;
-            foreach (string lines in validLines.Split(Convert.ToChar(0x0A)))
+            bool first = true;
+            foreach (string line in validLines.Split(Convert.ToChar(0x0A)))
             {
-              if (cnt)
+              if (first)
               {
-                cnt = false;
+                first = false;
               }
               else
               {
@@ -176,7 +176,7 @@ namespace Comtest_RS232
     /// </summary>
     private List<byte> GetBytes(string hexString)
     {
-      string sb = "";
+      string digits = "";
 
       // Any character that is not a hex digit, such as spaces or separators, is skipped, so
       // "1A-2B" and "1a 2b" both give 0x1A, 0x2B.
@@ -185,24 +185,24 @@ namespace Comtest_RS232
         char c = hexString[i];
         if (this.IsHexDigit(c))
         {
-          sb += c;
+          digits += c;
         }
       }
 
       // A trailing odd digit is dropped rather than padded. Example: "1A 2" keeps "1A2", trimmed
       // to "1A", giving one byte 0x1A.
-      if ((sb.Length % 2) != 0)
+      if ((digits.Length % 2) != 0)
       {
-        sb = sb.Substring(0, sb.Length - 1);
+        digits = digits.Substring(0, digits.Length - 1);
       }
 
       List<byte> returnBytes = new List<byte>();
 
       string hexDigit;
       int charCounter = 0;
-      for (int i = 0; i < (sb.Length / 2); i++)
+      for (int i = 0; i < (digits.Length / 2); i++)
       {
-        hexDigit = new string(new char[] { sb[charCounter], sb[charCounter + 1] });
+        hexDigit = new string(new char[] { digits[charCounter], digits[charCounter + 1] });
         returnBytes.Add(frmMain.HexToByte(hexDigit));
         charCounter += 2;
       }
@@ -1210,11 +1210,11 @@ namespace Comtest_RS232
         // on every drop-down so newly attached ports appear.
         if (Convert.ToString(item["Caption"]).Contains("(COM"))
         {
-          string test = (string)item["Caption"];
+          string caption = (string)item["Caption"];
           // Takes the text inside the last pair of brackets, assuming the caption ends with ")".
           // Example: "USB Serial Port (COM3)" gives port "COM3" and name "USB Serial Port ".
-          string port = test.Substring(test.LastIndexOf('(') + 1, test.Length - test.LastIndexOf('(') - 2);
-          string name = test.Substring(0, test.LastIndexOf('('));
+          string port = caption.Substring(caption.LastIndexOf('(') + 1, caption.Length - caption.LastIndexOf('(') - 2);
+          string name = caption.Substring(0, caption.LastIndexOf('('));
           string temp = string.Format("{0} | {1}", port, name);
           this.cbComports.Items.Add(temp);
         }
@@ -1239,11 +1239,11 @@ namespace Comtest_RS232
       int separator = cbComports.Text.IndexOf('|');
       // The port name is the text before "|"; if the user typed a name without "|", the whole
       // trimmed text is used.
-      string temp = separator > 0 ? cbComports.Text.Substring(0, separator).Trim() : cbComports.Text.Trim();
+      string portName = separator > 0 ? cbComports.Text.Substring(0, separator).Trim() : cbComports.Text.Trim();
 
       try
       {
-        this.serialPortDrv.PortName = temp;
+        this.serialPortDrv.PortName = portName;
         this.serialPortDrv.BaudRate = this.GetBaudRate();
         this.serialPortDrv.Parity = this.GetParity();
         this.serialPortDrv.Handshake = this.GetHandshaking();
@@ -1291,14 +1291,14 @@ namespace Comtest_RS232
       // changes how the next chunk is shown, not chunks already displayed.
       if (this.cbShowValuesInHex.Checked)
       {
-        string tmp = "";
+        string hexText = "";
         while (this.serialPortDrv.BytesToRead > 0)
         {
           // Each byte becomes two upper-case hex digits and a space, e.g. 13 becomes "0D ", which
           // AddReceivedData then matches to break lines.
-          tmp = tmp + (this.serialPortDrv.ReadByte()).ToString("X2") + " ";
+          hexText = hexText + (this.serialPortDrv.ReadByte()).ToString("X2") + " ";
         }
-        this.AddReceivedData(tmp);
+        this.AddReceivedData(hexText);
       }
       else
       {
