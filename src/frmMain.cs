@@ -114,9 +114,7 @@ namespace Comtest_RS232
         // DataReceived is raised on a worker thread; controls may only be touched on the UI
         // thread, so the call is marshalled there. BeginInvoke does not wait for the UI thread,
         // which may itself be waiting in Close for this reader to end.
-        StringDelegate delegater = (data) => AddReceivedData(data);
-
-        this.BeginInvoke(delegater, receivedData);
+        this.BeginInvoke(new StringDelegate(this.AddReceivedData), receivedData);
       }
       else
       {
@@ -125,7 +123,7 @@ namespace Comtest_RS232
           // In hex mode each byte arrives as "XX " text, so "0D" here is the CR byte's hex form; a
           // line break is added after it to keep one received line per row. No timestamp is
           // written in this mode.
-          this.tbReceive.AppendText((receivedData.Replace("0D", "<CR>" + Environment.NewLine)));
+          this.tbReceive.AppendText(receivedData.Replace("0D", "<CR>" + Environment.NewLine));
         }
 
         else
@@ -1215,8 +1213,7 @@ namespace Comtest_RS232
           // Example: "USB Serial Port (COM3)" gives port "COM3" and name "USB Serial Port ".
           string port = caption.Substring(caption.LastIndexOf('(') + 1, caption.Length - caption.LastIndexOf('(') - 2);
           string name = caption.Substring(0, caption.LastIndexOf('('));
-          string temp = string.Format("{0} | {1}", port, name);
-          this.cbComports.Items.Add(temp);
+          this.cbComports.Items.Add(string.Format("{0} | {1}", port, name));
         }
       }
 
@@ -1296,7 +1293,7 @@ namespace Comtest_RS232
         {
           // Each byte becomes two upper-case hex digits and a space, e.g. 13 becomes "0D ", which
           // AddReceivedData then matches to break lines.
-          hexText = hexText + (this.serialPortDrv.ReadByte()).ToString("X2") + " ";
+          hexText = hexText + this.serialPortDrv.ReadByte().ToString("X2") + " ";
         }
         this.AddReceivedData(hexText);
       }
@@ -1396,19 +1393,18 @@ namespace Comtest_RS232
 
         if (cbShowValuesInHex.Checked)
         {
-          List<byte> transmitValues = new List<byte>();
-          transmitValues = this.GetBytes(transmitData);
+          List<byte> transmitValues = this.GetBytes(transmitData);
 
           if (cbEndOfLineTransmit.SelectedIndex == 0)
           {
             this.lblTransmittedData.Text = transmitData + "<CR>";
-            transmitValues.Add(Convert.ToByte(Convert.ToChar(0x0D)));
+            transmitValues.Add(0x0D);
           }
           else if (cbEndOfLineTransmit.SelectedIndex == 1)
           {
             this.lblTransmittedData.Text = transmitData + "<CR><LF>";
-            transmitValues.Add(Convert.ToByte(Convert.ToChar(0x0D)));
-            transmitValues.Add(Convert.ToByte(Convert.ToChar(0x0A)));
+            transmitValues.Add(0x0D);
+            transmitValues.Add(0x0A);
           }
           else if (cbEndOfLineTransmit.SelectedIndex == 2)
           {
